@@ -42,7 +42,7 @@ public class MeldaLio : MonoBehaviour {
 
             if (mAdClass != null)
             {
-                return mAdClass.Call<bool>("checkVideoIsReadyToPlay");
+                return mAdClass.CallStatic<bool>("checkVideoIsReadyToPlay");
             }
         }
 
@@ -61,7 +61,7 @@ public class MeldaLio : MonoBehaviour {
 
             if (mAdClass != null)
             {
-                return mAdClass.Call<bool>("isNativeAdReady");
+                return mAdClass.CallStatic<bool>("isNativeAdReady");
             }
         }
 
