@@ -76,4 +76,18 @@ public class MeldaLioTests
         MeldaLio.commonLog("level_start", "level=1");
         Assert.Equal(new[] { "AdApi.commonLog level_start level=1" }, AdApi.calls);
     }
+
+    [Fact]
+    public void VideoIsReadyAfterInit()
+    {
+        MeldaLio.initSdk();
+        Assert.True(MeldaLio.checkVideoIsReadyToPlay());
+    }
+
+    [Fact]
+    public void NativeAdIsReadyAfterInit()
+    {
+        MeldaLio.initSdk();
+        Assert.True(MeldaLio.isNativeAdReady());
+    }
 }
