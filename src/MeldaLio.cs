@@ -152,7 +152,7 @@ public class MeldaLio : MonoBehaviour {
         }
     }
 
-    public static void commonLog(string logName, string paramsa)
+    public static void commonLog(string logName, string logParams)
     {
         Debug.LogError("commonLog()");
         if (Application.platform == RuntimePlatform.Android)
@@ -164,7 +164,7 @@ public class MeldaLio : MonoBehaviour {
 
             if (mAdClass != null)
             {
-                mAdClass.CallStatic("commonLog", logName, paramsa);
+                mAdClass.CallStatic("commonLog", logName, logParams);
             }
         }
     }

@@ -58,6 +58,6 @@ namespace org.sdk
 
         public static void newShowAd(int position, int level) => Note("newShowAd", position, level);
 
-        public static void commonLog(string logName, string paramsa) => Note("commonLog", logName, paramsa);
+        public static void commonLog(string logName, string logParams) => Note("commonLog", logName, logParams);
     }
 }
